@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component, usable only as a marker on objects.
+/// </summary>
+public class T4MObject : MonoBehaviour {
+	
+}
