@@ -8,7 +8,7 @@ namespace UnityEngine {
 
 	public static class Engine {
 		public static List<GameObject> live = new List<GameObject> ();
-		public static List<Touch> touches = new List<Touch> ();
+		internal static List<Touch> touches = new List<Touch> ();
 		/// Lines of the controls that the last OnGUI drew, and of the levels, clips and prints since cleared.
 		public static List<string> drawn = new List<string> (), shown = new List<string> ();
 		public static string click;
@@ -19,7 +19,7 @@ namespace UnityEngine {
 		internal static List<(Object o, float due)> timed = new List<(Object, float)> ();
 		static List<(string level, bool additive)> loads = new List<(string, bool)> ();
 
-		public static void Call (object target, string method, params object[] args) => target.GetType ().GetMethod (method)?.Invoke (target, args);
+		internal static void Call (object target, string method, params object[] args) => target.GetType ().GetMethod (method)?.Invoke (target, args);
 
 		internal static void Load (string level, bool additive){
 			loads.Add ((level, additive));
