@@ -175,15 +175,13 @@ public class jetcontrol : MonoBehaviour {
 	
 	
 	public virtual void  Update (){
-		 bool w = true;
-		
 		// Forward motion is a per-frame translate, not a force, so it scales with frame rate
 		// rather than Time.deltaTime.
 		transform.Translate (0,0, speed /30);
 		
 		// Take-off unlocks once speed exceeds 4 on the runway; allowTakeoff is never reset
 		// afterwards.
-		if (speed >4 && checkifonrunway == w) {
+		if (speed >4 && checkifonrunway) {
 			allowTakeoff = true;
 			touchedrunway = false;
 		}
@@ -201,7 +199,7 @@ public class jetcontrol : MonoBehaviour {
 			
 		// Sinks the plane only while slow and off the runway; grav above -0.12 keeps it from
 		// translating upward.
-		if(grav > -.12f && speed <= 3.5f && checkifonrunway !=  w)transform.Translate (Vector3.down * Time.deltaTime * grav);
+		if(grav > -.12f && speed <= 3.5f && !checkifonrunway)transform.Translate (Vector3.down * Time.deltaTime * grav);
 		
 		
 			airplaneangley = transform.eulerAngles.y;
@@ -283,7 +281,7 @@ public class jetcontrol : MonoBehaviour {
 		}
 		// Airborne block: same logic as the runway one with larger factors (20 pitch, 40 roll, 23
 		// levelling).
-		if(allowTakeoff == w && touchedrunway != w){
+		if(allowTakeoff && !touchedrunway){
 			if(moveTouchPad.position.y <= 0)transform.Rotate (moveTouchPad.position.y*Time.deltaTime*20,0,0);
 			if(moveTouchPad.position.y > 0)transform.Rotate (moveTouchPad.position.y*Time.deltaTime*20,0,0);
 			
