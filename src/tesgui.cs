@@ -10,7 +10,7 @@ public class tesgui : MonoBehaviour {
 	public virtual void  OnGUI (){
 		
 		// The returned rect must be stored back or dragging the window has no effect.
-		windowRect = GUI.Window (0, windowRect,new GUI.WindowFunction(DoMyWindow), "My Window");
+		windowRect = GUI.Window (0, windowRect,DoMyWindow, "My Window");
 	}
 	
 	public virtual void DoMyWindow(int windowID) {
