@@ -27,8 +27,7 @@ public class menu : MonoBehaviour {
 		if(GUI.Button (new Rect(10,50,200,50),"Grassy Hills")){
 		
 		// The spawned prefab is removed automatically after 3 seconds.
-		GameObject tr = (GameObject) Instantiate(prefab.gameObject);
-		Destroy(tr, 3);
+		Destroy(Instantiate(prefab.gameObject), 3);
 			
 			// Additive load keeps this camera and its scripts alive for the aircraft step.
 			Application.LoadLevelAdditive(1);
@@ -38,8 +37,7 @@ public class menu : MonoBehaviour {
 		}
 		if(GUI.Button(new Rect(10,110,200,50),"Ocean Islands")){
 			
-			GameObject tr = (GameObject) Instantiate(prefab.gameObject);
-		Destroy(tr, 3);
+			Destroy(Instantiate(prefab.gameObject), 3);
 			
 			Application.LoadLevelAdditive(2);
 			
@@ -48,8 +46,7 @@ public class menu : MonoBehaviour {
 		}
 		if (GUI.Button(new Rect(10,170,200,50), "Valley Ranges")){
 			
-			GameObject tr = (GameObject) Instantiate(prefab.gameObject);
-		Destroy(tr, 3);
+			Destroy(Instantiate(prefab.gameObject), 3);
 			
 			Application.LoadLevelAdditive(3);
 			(Camera.GetComponent(typeof(selectaircraft)) as selectaircraft).enabled = true;
@@ -57,8 +54,7 @@ public class menu : MonoBehaviour {
 		}
 		if(GUI.Button(new Rect(10,230,200,50), "Snowy Mountains")){
 			
-			GameObject tr = (GameObject) Instantiate(prefab.gameObject);
-		Destroy(tr, 3);
+			Destroy(Instantiate(prefab.gameObject), 3);
 			
 			Application.LoadLevelAdditive(4);
 			
@@ -67,8 +63,7 @@ public class menu : MonoBehaviour {
 		}
 		if(GUI.Button(new Rect(10,290,200,50), "Desert Dunes")){
 			
-			GameObject tr = (GameObject) Instantiate(prefab.gameObject);
-		Destroy(tr, 3);
+			Destroy(Instantiate(prefab.gameObject), 3);
 			
 			Application.LoadLevelAdditive(5);
 			
@@ -77,8 +72,7 @@ public class menu : MonoBehaviour {
 		}
 		if(GUI.Button(new Rect(10,350,200,50), "Mountain Ranges")){
 			
-			GameObject tr = (GameObject) Instantiate(prefab.gameObject);
-		Destroy(tr, 3);
+			Destroy(Instantiate(prefab.gameObject), 3);
 			
 			Application.LoadLevelAdditive(6);
 			(Camera.GetComponent(typeof(selectaircraft)) as selectaircraft).enabled = true;
